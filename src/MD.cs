@@ -30,9 +30,9 @@ namespace MDDLL
             char[] chars = new char[length];
 
             Encoding utf8 = Encoding.UTF8;
-            utf8.GetDecoder().GetChars(buffer, 0, length, chars, 0);
+            int count = utf8.GetDecoder().GetChars(buffer, 0, length, chars, 0);
 
-            string returnString = new string(chars);
+            string returnString = new string(chars, 0, count);
 
             _dataSocket.Disconnect(false);
 
