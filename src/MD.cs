@@ -9,7 +9,7 @@ namespace MDDLL
     {
         public static string ReadWrite(string IP, int port, string Command)
         {
-            Socket _dataSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            using Socket _dataSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             _dataSocket.Connect(IPAddress.Parse(IP), port);
 
             byte[] buff = Encoding.ASCII.GetBytes("m");
